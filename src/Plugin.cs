@@ -19,6 +19,18 @@ public sealed class Plugin : StratumPlugin
     }
 
     /// <summary>
+    /// Called by the framework during runtime.
+    /// </summary>
+    /// <param name="ctx">The runtime context object.</param>
+    public override IEnumerator OnRuntime(IStageContext<IEnumerator> ctx)
+    {
+        var pipeline = new AssetPipeline<IEnumerator>(Resources);
+        BuildItemDataPipeline(pipeline);
+        BuildLateMapPipeline(pipeline);
+        return pipeline.Run(ctx);
+    }
+
+    /// <summary>
     /// Adds the item data assets to the loader's pipeline.
     /// </summary>
     /// <param name="pipeline">The asset pipeline object.</param>
