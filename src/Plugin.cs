@@ -26,7 +26,7 @@ public sealed class Plugin : StratumPlugin
     {
         var pipeline = new AssetPipeline<IEnumerator>(Resources);
         BuildItemDataPipeline(pipeline);
-        BuildLateMapPipeline(pipeline);
+        BuildLateItemPipeline(pipeline);
         return pipeline.Run(ctx);
     }
 
@@ -48,7 +48,7 @@ public sealed class Plugin : StratumPlugin
     /// Adds the late-loaded item assets to the loader's pipeline.
     /// </summary>
     /// <param name="pipeline">The asset pipeline object.</param>
-    internal void BuildLateMapPipeline(AssetPipeline<IEnumerator> pipeline)
+    internal void BuildLateItemPipeline(AssetPipeline<IEnumerator> pipeline)
     {
         // These go to the "item_first_late" stage, so the late_ assets load after the item data
         // stage has run.
